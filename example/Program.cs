@@ -1,0 +1,27 @@
+// The start: plays the Unity host's part for one script of src/, on the engine stand-in in stubs/.
+// It builds the script's scene with FadeInOut on a camera, sends the player's message when one is
+// given, runs the clock while a coroutine is pending or the screen fades (120 seconds at most), and
+// the stand-in prints what the engine would show.
+//   dotnet run --project example -- <Script> [Message]
+using System;
+using System.Linq;
+using UnityEngine;
+
+var scripts = typeof(FadeInOut).Assembly.GetTypes()
+	.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && t.Namespace == null)
+	.Select(t => t.Name).OrderBy(n => n).ToList();
+if (args.Length == 0 || !scripts.Contains(args[0])) {
+	Console.Error.WriteLine(args.Length == 0 ? "no script named" : $"src/ holds no script {args[0]}");
+	Console.Error.WriteLine("usage: dotnet run --project example -- <Script> [Message]");
+	Console.Error.WriteLine("scripts: " + string.Join(" ", scripts));
+	return 1;
+}
+Engine.Add<FadeInOut>();
+var script = Engine.Add(typeof(FadeInOut).Assembly.GetType(args[0]));
+if (args.Length > 1) script.gameObject.SendMessage(args[1]);
+float darkness;
+do {
+	darkness = Engine.Darkness;
+	Engine.Run(Engine.Frame);
+} while ((Engine.Pending || Engine.Darkness != darkness) && Engine.Now < 120);
+return 0;
