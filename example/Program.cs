@@ -1,7 +1,7 @@
 // The start: plays the Unity host's part for one script of src/, on the engine stand-in in stubs/.
-// It builds the script's scene with FadeInOut on a camera, sends the player's message when one is
-// given, runs the clock while a coroutine is pending or the screen fades (120 seconds at most), and
-// the stand-in prints what the engine would show.
+// It builds the script's scene with FadeInOut on a camera, runs the first frame, sends the player's
+// message when one is given, runs the clock while a coroutine is pending or the screen fades (120
+// seconds at most), and the stand-in prints what the engine would show.
 //   dotnet run --project example -- <Script> [Message]
 using System;
 using System.Linq;
@@ -18,6 +18,7 @@ if (args.Length == 0 || !scripts.Contains(args[0])) {
 }
 Engine.Add<FadeInOut>();
 var script = Engine.Add(typeof(FadeInOut).Assembly.GetType(args[0]));
+Engine.Run(Engine.Frame);
 if (args.Length > 1) script.gameObject.SendMessage(args[1]);
 float darkness;
 do {
