@@ -18,6 +18,8 @@ if (args.Length == 0 || !scripts.Contains(args[0])) {
 }
 Engine.Add<FadeInOut>();
 var script = Engine.Add(typeof(FadeInOut).Assembly.GetType(args[0]));
+// In the level 11 scene the object that the call turns on carries the dialogue.
+if (script is TelefonUPL11 call) Engine.Add<TelefonRazgovorL11>(call.DialgStart).Pause = call.Pause;
 Engine.Run(Engine.Frame);
 if (args.Length > 1) script.gameObject.SendMessage(args[1]);
 float darkness;
