@@ -186,7 +186,8 @@ namespace UnityEngine {
 
 		/// <summary>Every line printed since the last Reset.</summary>
 		public static readonly List<string> Lines = new List<string>();
-		public static double Now, GameTime;
+		public static double Now;
+		static double gameTime;
 		/// <summary>The alpha of the last full-screen draw: 0 clear, 1 black.</summary>
 		public static float Darkness;
 
@@ -202,7 +203,7 @@ namespace UnityEngine {
 		public static void Reset () {
 			Unload();
 			Lines.Clear();
-			Now = GameTime = 0;
+			Now = gameTime = 0;
 			Time.scale = 1;
 			Darkness = 0;
 			shownDarkness = -1;
@@ -254,10 +255,10 @@ namespace UnityEngine {
 					if (Live(b) && !b.started) { b.started = true; Call(b, "Start"); }
 				foreach (var b in scripts.ToArray()) if (Live(b)) Call(b, "Update");
 				foreach (var r in routines.ToArray())
-					if (routines.Contains(r) && r.wake <= GameTime + 1e-6) Resume(r);
+					if (routines.Contains(r) && r.wake <= gameTime + 1e-6) Resume(r);
 				foreach (var b in scripts.ToArray()) if (Live(b)) Call(b, "OnGUI");
 				Now += Frame;
-				GameTime += Frame * Time.timeScale;
+				gameTime += Frame * Time.timeScale;
 			}
 		}
 
@@ -279,7 +280,7 @@ namespace UnityEngine {
 		/// <summary>Runs a coroutine to its next yield; a WaitForSeconds counts in game time.</summary>
 		static void Resume (Routine r) {
 			if (!Live(r.owner) || !r.steps.MoveNext()) routines.Remove(r);
-			else r.wake = GameTime + ((r.steps.Current as WaitForSeconds)?.seconds ?? 0);
+			else r.wake = gameTime + ((r.steps.Current as WaitForSeconds)?.seconds ?? 0);
 		}
 
 		/// <summary>Shows the darkness when it has changed by a tenth, turns, or reaches black or clear.</summary>
