@@ -148,9 +148,9 @@ namespace UnityEngine {
 	}
 
 	public struct Color {
-		public float r, g, b, a;
+		public float a;
 
-		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color (float r, float g, float b, float a) { this.a = a; }
 	}
 
 	public struct Rect {
