@@ -11,7 +11,7 @@ public class CameraMAx : MonoBehaviour
 		yield return new WaitForSeconds(1.5f);
 		FadeInOut.fadeDir = 1;
 		FadeInOut.fadeSpeed = 0.2f;
-		yield return new WaitForSeconds((float) 2);
+		yield return new WaitForSeconds(2);
 		FadeInOut.fadeDir = -1;
 		FadeInOut.fadeSpeed = 0.5f;
 	}

@@ -13,7 +13,7 @@ public class LL10Pause : MonoBehaviour
 	/// Enables the touch object 20 seconds after the scene starts.
 	/// </summary>
 	public virtual IEnumerator  NN (){
-		yield return new WaitForSeconds((float) 20);
+		yield return new WaitForSeconds(20);
 		Touch.SetActive(true);
 	}
 	public virtual void  Main (){}

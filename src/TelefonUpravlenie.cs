@@ -39,7 +39,7 @@ public class TelefonUpravlenie : MonoBehaviour
 		// ends.
 		yield return new WaitForSeconds(SpriteBGNizBloc.length);
 		Zamok.SetActive(true);
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		// Restarting the ringing screen from here means a rejected call always comes back after
 		// the lock delay.
 		StartCoroutine(OnBrake());
@@ -75,7 +75,7 @@ public class TelefonUpravlenie : MonoBehaviour
 		TelefonText.SetActive(false);
 		yield return new WaitForSeconds(SpriteBGNizBloc.length);
 		Zamok.SetActive(true);
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		StartCoroutine(OnBrake());
 	}
 	public virtual void  Main (){}

@@ -38,7 +38,7 @@ public class TheENDLL11 : MonoBehaviour
 		StartCoroutine(END());
 	}
 	public virtual IEnumerator  END (){
-		yield return new WaitForSeconds((float) 1);
+		yield return new WaitForSeconds(1);
 		// Slow motion at 0.3 speed for 3 seconds of game time, about 10 real seconds. Each pitch
 		// line also reassigns timeScale the same value, and the audio pitch matches so sound slows
 		// with the picture.
@@ -46,14 +46,14 @@ public class TheENDLL11 : MonoBehaviour
 		Saund1.GetComponent<AudioSource>().pitch = Time.timeScale = 0.3f;
 		Saund2.GetComponent<AudioSource>().pitch = Time.timeScale = 0.3f;
 		Saund3.GetComponent<AudioSource>().pitch = Time.timeScale = 0.3f;
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		// Restores normal speed and pitch before the crash object appears and the fade begins.
-		Time.timeScale = (float) 1;
+		Time.timeScale = 1;
 		Saund1.GetComponent<AudioSource>().pitch = Time.timeScale = 1;
 		Saund2.GetComponent<AudioSource>().pitch = Time.timeScale = 1;
 		Saund3.GetComponent<AudioSource>().pitch = Time.timeScale = 1;
 		AllesaCrash.SetActive(true);
-		yield return new WaitForSeconds((float) 2);
+		yield return new WaitForSeconds(2);
 		// Fades out at speed 0.15 and waits 5.3 seconds for it before destroying the player
 		// objects and loading "Dead2".
 		FadeInOut.fadeDir = 1;
