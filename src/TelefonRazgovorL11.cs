@@ -31,7 +31,7 @@ public class TelefonRazgovorL11 : MonoBehaviour
 	}
 	/// <summary>
 	/// Timed caption script: each label stays active for the wait before it is swapped for the
-	/// next. The captions span about 69 seconds, or 73.5 seconds counting the opening waits.
+	/// next. The captions span about 69 seconds, or 72 seconds counting the opening waits.
 	/// </summary>
 	public virtual IEnumerator  Otvet (){
 		yield return new WaitForSeconds(3);
