@@ -44,8 +44,6 @@ namespace UnityEngine {
 			return c;
 		}
 
-		public T AddComponent<T> () where T : Component { return (T)AddComponent(typeof(T)); }
-
 		/// <summary>Calls the method on each script of this object; one that returns IEnumerator runs as a coroutine.</summary>
 		public void SendMessage (string methodName) {
 			var taken = false;
