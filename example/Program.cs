@@ -9,15 +9,16 @@ using UnityEngine;
 
 var scripts = typeof(FadeInOut).Assembly.GetTypes()
 	.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && t.Namespace == null)
-	.Select(t => t.Name).OrderBy(n => n).ToList();
-if (args.Length == 0 || !scripts.Contains(args[0])) {
+	.OrderBy(t => t.Name).ToList();
+var type = scripts.Find(t => args.Length > 0 && t.Name == args[0]);
+if (type == null) {
 	Console.Error.WriteLine(args.Length == 0 ? "no script named" : $"src/ holds no script {args[0]}");
 	Console.Error.WriteLine("usage: dotnet run --project example -- <Script> [Message]");
-	Console.Error.WriteLine("scripts: " + string.Join(" ", scripts));
+	Console.Error.WriteLine("scripts: " + string.Join(" ", scripts.Select(t => t.Name)));
 	return 1;
 }
 Engine.Add<FadeInOut>();
-var script = Engine.Add(typeof(FadeInOut).Assembly.GetType(args[0]));
+var script = Engine.Add(type);
 // In the level 11 scene the object that the call turns on carries the dialogue.
 if (script is TelefonUPL11 call) Engine.Add<TelefonRazgovorL11>(call.DialgStart).Pause = call.Pause;
 Engine.Run(Engine.Frame);
